@@ -56,11 +56,11 @@ namespace ImageAutoRotate
         #region Form Events
         private void FormImageAutoRotator_Load(object sender, EventArgs e)
         {
-            
-            checkAndUpdateContextMenu();
             // Settings must be read before initSoftware, which fills the folder boxes and the
-            // status text from DirectoryImagesPath and RegisterType.
+            // status text from DirectoryImagesPath and RegisterType, and before the folder menu
+            // is updated from AllowContextMenu.
             OptionProperties.ReadSettings();
+            checkAndUpdateContextMenu();
             OptionProperties.RegisterType = OptionProperties.ReadCodeSettings();
             initSoftware();
             
@@ -92,7 +92,7 @@ namespace ImageAutoRotate
                     toolStripStatusLabelLink.Text = "";
                     // The copy folder always sits inside the source folder, e.g. "C:\Photos" gives
                     // "C:\Photos\<SoftwareName> - Copy Photos".
-                    textBoxDestinationFolder.Text = OptionProperties.DirectoryImagesPath + "\\" + OptionProperties.SoftwareName + " - Copy Photos" ;
+                    textBoxDestinationFolder.Text = Path.Combine(OptionProperties.DirectoryImagesPath, OptionProperties.SoftwareName + " - Copy Photos");
                     this.Text = OptionProperties.SoftwareName;
                     if (OptionProperties.RegisterType == null || OptionProperties.RegisterType == OptionProperties.StringEnum.GetStringValue(OptionProperties.regcodes.vn))
                     {
@@ -413,7 +413,7 @@ namespace ImageAutoRotate
             ImageAutoRotator.Properties.Settings.Default.DirectoryImagesPath = folderBrowserDialogImages.SelectedPath;
 
                 //if user change directory, change def save path
-            textBoxDestinationFolder.Text = OptionProperties.DirectoryImagesPath + "\\" + OptionProperties.SoftwareName + " - Copy Photos";
+            textBoxDestinationFolder.Text = Path.Combine(OptionProperties.DirectoryImagesPath, OptionProperties.SoftwareName + " - Copy Photos");
            
 
         }
@@ -439,7 +439,7 @@ namespace ImageAutoRotate
             {
                 // The copy folder is created inside the source folder. Files are listed from the
                 // top directory only, so the copies are never picked up as input.
-                string tempDic = OptionProperties.DirectoryImagesPath + "\\" + OptionProperties.SoftwareName + " - Copy Photos";
+                string tempDic = Path.Combine(OptionProperties.DirectoryImagesPath, OptionProperties.SoftwareName + " - Copy Photos");
                 System.IO.Directory.CreateDirectory(tempDic);
                 ImageAutoRotator.Properties.Settings.Default.FolderToSaveImages = tempDic;
                 OptionProperties.FolderToSaveImages = tempDic;
@@ -604,14 +604,25 @@ namespace ImageAutoRotate
             ImageAutoRotator.Properties.Settings.Default.DirectoryImagesPath = textBoxImageFolder.Text;
             OptionProperties.DirectoryImagesPath = textBoxImageFolder.Text;
             // This runs on every keystroke and saves the settings each time.
-            textBoxDestinationFolder.Text = textBoxImageFolder.Text + "\\" + OptionProperties.SoftwareName + " - Copy Photos";
-            OptionProperties.FolderToSaveImages = textBoxImageFolder.Text + "\\" + OptionProperties.SoftwareName + " - Copy Photos";
+            textBoxDestinationFolder.Text = Path.Combine(textBoxImageFolder.Text, OptionProperties.SoftwareName + " - Copy Photos");
+            OptionProperties.FolderToSaveImages = Path.Combine(textBoxImageFolder.Text, OptionProperties.SoftwareName + " - Copy Photos");
             ImageAutoRotator.Properties.Settings.Default.Save();
         }
 
         private void checkAndUpdateContextMenu()
         {
-            
+            // The folder menu runs this executable with the folder as its argument, as Program.Main
+            // takes it.
+            ShellContextMenu contextMenu = new ShellContextMenu();
+            string command = "\"" + Application.ExecutablePath + "\" \"%1\"";
+            if (OptionProperties.AllowContextMenu)
+            {
+                contextMenu.AddContextMenu(OptionProperties.SoftwareName, command);
+            }
+            else
+            {
+                contextMenu.RemoveContextMenu(OptionProperties.SoftwareName, command);
+            }
         }
 
 
@@ -634,7 +645,7 @@ namespace ImageAutoRotate
                 if (OptionProperties.AllowSaveOnDifferentFolder)
                 {
                     // Only the file name is kept, so every copy goes flat into the copy folder.
-                    OutputFile = OptionProperties.FolderToSaveImages + "\\" + Path.GetFileName(fileName);
+                    OutputFile = Path.Combine(OptionProperties.FolderToSaveImages, Path.GetFileName(fileName));
                 }
 
                 RotateAndSaveImage(inputfile, OutputFile);

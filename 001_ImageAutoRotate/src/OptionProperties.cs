@@ -930,14 +930,14 @@ namespace ImageAutoRotate
         #region Key Code
         /// <summary>
         /// Returns the second-to-last address that DNS reports for this host name. The order of
-        /// that list is not fixed, so the result can vary between machines. With fewer than two
-        /// addresses, the index is negative and this throws IndexOutOfRangeException.
+        /// that list is not fixed, so the result can vary between machines. A host with a single
+        /// address gets that one.
         /// </summary>
         public static string GetIP()
         {
             System.Net.IPAddress[] localhost = System.Net.Dns.GetHostEntry(
                        System.Net.Dns.GetHostName()).AddressList;
-            return localhost[localhost.Length - 2].ToString();
+            return localhost[Math.Max(0, localhost.Length - 2)].ToString();
         }
 
         /// <summary>
@@ -1302,7 +1302,7 @@ namespace ImageAutoRotate
 
 
             if (photosPath != null)
-                return directoryInfo.FullName + "\\" + photosPath;
+                return Path.Combine(directoryInfo.FullName, photosPath);
             }
             return null;
 

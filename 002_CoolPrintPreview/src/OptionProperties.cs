@@ -184,9 +184,8 @@ namespace CoolPrintPreview
                 var firstOrDefault = queryMatchingFiles.FirstOrDefault();
                 if (firstOrDefault != null)
                 {
-                    // Joins with a backslash, so the result is a full path built from the folder's
-                    // resolved full name.
-                    return dir.FullName + "\\" + firstOrDefault;
+                    // The result is a full path built from the folder's resolved full name.
+                    return Path.Combine(dir.FullName, firstOrDefault);
                 }
             }
             // Null covers a null, blank or missing folder as well as a folder with no matching

@@ -29,21 +29,19 @@ namespace CoolPrintPreview
         }
         private void button2_Click(object sender, EventArgs e)
         {
-            // The custom tab passes if both size boxes are filled or a layout is selected. The
+            // The custom tab passes only if both size boxes are filled and a layout is selected. The
             // cells tab needs no check because both up/downs have a minimum of 1.
             if (tabControl1.SelectedIndex == 1)
             {
                 if (string.IsNullOrWhiteSpace(textBoxYourImagesHeight.Text) ||
-                    string.IsNullOrWhiteSpace(textBoxYourImagesWidth.Text))
+                    string.IsNullOrWhiteSpace(textBoxYourImagesWidth.Text) ||
+                    listViewPrintLayouts.SelectedItems.Count == 0)
                 {
-                    if (listViewPrintLayouts.SelectedItems.Count == 0)
-                    {
-                        MessageBox.Show("Oh no! Please select a layout or your own custome layout image size.",
-                            "Print Preview",
-                            MessageBoxButtons.OK,
-                            MessageBoxIcon.Error);
-                        return;
-                    }
+                    MessageBox.Show("Oh no! Please select a layout or your own custome layout image size.",
+                        "Print Preview",
+                        MessageBoxButtons.OK,
+                        MessageBoxIcon.Error);
+                    return;
                 }
             }
 
@@ -232,7 +230,7 @@ namespace CoolPrintPreview
             {
                 // The result's Tag is read as width, lowercase "x", height. For example "200x150"
                 // gives a cell width of 200 and a height of 150.
-                var TempPrintPreview = PrintingModifications.CreatePreviewPageByColRow(new Size(width, height), new Size((int)numericUpDownRows.Value, (int)numericUpDownColumns.Value), OptionProperties.GetImagesFromTarget(currentImagesPath, false), false, false, new Rectangle(printDocument1.DefaultPageSettings.Margins.Left, printDocument1.DefaultPageSettings.Margins.Top, width - printDocument1.DefaultPageSettings.Margins.Right, height - printDocument1.DefaultPageSettings.Margins.Bottom)).Tag.ToString().Split('x');
+                var TempPrintPreview = PrintingModifications.CreatePreviewPageByColRow(new Size(width, height), new Size((int)numericUpDownColumns.Value, (int)numericUpDownRows.Value), OptionProperties.GetImagesFromTarget(currentImagesPath, false), false, false, new Rectangle(printDocument1.DefaultPageSettings.Margins.Left, printDocument1.DefaultPageSettings.Margins.Top, width - printDocument1.DefaultPageSettings.Margins.Right, height - printDocument1.DefaultPageSettings.Margins.Bottom)).Tag.ToString().Split('x');
                 resLblCellWidth = TempPrintPreview[0];
                 resLblCellHeight = TempPrintPreview[1];
             }

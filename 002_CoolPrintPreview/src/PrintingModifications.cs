@@ -54,12 +54,12 @@ namespace CoolPrintPreview
                 for (int row = 0; row < rows; row++)
                 {
                     var img_original = (System.Drawing.Image.FromFile(imagesPath[0]));
-                    var scr = new Rectangle(col * lw, row * lh, w, h);
+                    var scr = new Rectangle(col * w, row * h, w, h);
                     var dest = new Rectangle(0, 0, img_original.Width, img_original.Height);
                     var LastSize = FitToBox(dest, scr, false);
-                    var img_Rect = new Rectangle((col * lw) + LastSize.X + L, (row * lh) + LastSize.Y + T, LastSize.Width, LastSize.Height);
-                    // The cell step for the next image becomes the size of this fitted image, not
-                    // the grid cell, so later cells shift with each image's aspect.
+                    var img_Rect = new Rectangle((col * w) + LastSize.X + L, (row * h) + LastSize.Y + T, LastSize.Width, LastSize.Height);
+                    // Each image steps by the grid cell; the Tag keeps the size of the last fitted
+                    // image.
                     lh = img_Rect.Height;
                     lw = img_Rect.Width;
                     img.Tag = lw + "x" + lh;
@@ -90,15 +90,14 @@ namespace CoolPrintPreview
             {
                 var img_original = (System.Drawing.Image.FromFile(imagesPath[0]));
 
-                // Both rotation flags use the same flip-rotate, which turns the image sideways and
-                // mirrors it.
+                // Both rotation flags turn the image sideways, without mirroring it.
                 if (ToRotatePortraitImagesToLandscape && img_original.Height > img_original.Width)
                 {
-                    img_original.RotateFlip(RotateFlipType.Rotate270FlipX);
+                    img_original.RotateFlip(RotateFlipType.Rotate270FlipNone);
                 }
                 if (ToRotateLandScapeImagesToPortrait && img_original.Height < img_original.Width)
                 {
-                    img_original.RotateFlip(RotateFlipType.Rotate270FlipX);
+                    img_original.RotateFlip(RotateFlipType.Rotate270FlipNone);
                 }
 
                 g.DrawImage(img_original, L, T, ImageSize.Width, ImageSize.Height);
