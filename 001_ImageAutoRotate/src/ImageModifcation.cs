@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
+using System.IO;
 using System.Windows.Forms;
 
 namespace ImageAutoRotate
@@ -21,7 +22,9 @@ namespace ImageAutoRotate
             RotateFlipType[] turns = { RotateFlipType.RotateNoneFlipNone, RotateFlipType.RotateNoneFlipNone, RotateFlipType.RotateNoneFlipX,
                                        RotateFlipType.Rotate180FlipNone, RotateFlipType.Rotate180FlipX, RotateFlipType.Rotate90FlipX,
                                        RotateFlipType.Rotate90FlipNone, RotateFlipType.Rotate270FlipX, RotateFlipType.Rotate270FlipNone };
-            int value = BitConverter.ToUInt16(orientation.Value, 0);
+            // The value is a short of 1 to 8. Mono gives its two bytes in the file's byte order,
+            // Windows in the machine's, so the byte that is not 0 holds it either way.
+            int value = orientation.Value[0] | orientation.Value[1];
             if (value < 2 || value > 8)
             {
                 return bmp;
@@ -86,9 +89,9 @@ namespace ImageAutoRotate
             Rectangle inner;
             Bitmap result = BorderCanvas(bmp, width, preserveResolution, out inner);
             using (Graphics g = Graphics.FromImage(result))
-            using (Bitmap scaledTile = new Bitmap(tile, Math.Max(width, 1), Math.Max(width, 1)))
-            using (TextureBrush brush = new TextureBrush(scaledTile))
+            using (TextureBrush brush = new TextureBrush(tile))
             {
+                brush.ScaleTransform((float)width / tile.Width, (float)width / tile.Height);
                 g.FillRectangle(brush, 0, 0, result.Width, result.Height);
                 g.DrawImage(bmp, inner);
             }
@@ -201,7 +204,7 @@ namespace ImageAutoRotate
         {
             Size size = preserveResolution ? bmp.Size : new Size(bmp.Width + 2 * width, bmp.Height + 2 * width);
             inner = new Rectangle(width, width, size.Width - 2 * width, size.Height - 2 * width);
-            return new Bitmap(size.Width, size.Height, PixelFormat.Format32bppArgb);
+            return NewCanvas(size);
         }
 
         /// <summary>
@@ -213,9 +216,24 @@ namespace ImageAutoRotate
             return (bmp.PixelFormat & PixelFormat.Indexed) != 0 ? Redraw(bmp, bmp.Size) : bmp;
         }
 
+        /// <summary>
+        /// A blank canvas that takes EXIF items: libgdiplus refuses SetPropertyItem on a bitmap
+        /// made in memory and takes it on a decoded one, so the canvas is a decoded blank PNG. The
+        /// stream stays open for the bitmap's life.
+        /// </summary>
+        private static Bitmap NewCanvas(Size size)
+        {
+            MemoryStream stream = new MemoryStream();
+            using (Bitmap blank = new Bitmap(size.Width, size.Height, PixelFormat.Format32bppArgb))
+            {
+                blank.Save(stream, ImageFormat.Png);
+            }
+            return new Bitmap(stream);
+        }
+
         private static Bitmap Redraw(Image img, Size size)
         {
-            Bitmap result = new Bitmap(Math.Max(1, size.Width), Math.Max(1, size.Height), PixelFormat.Format32bppArgb);
+            Bitmap result = NewCanvas(new Size(Math.Max(1, size.Width), Math.Max(1, size.Height)));
             using (Graphics g = Graphics.FromImage(result))
             {
                 g.InterpolationMode = InterpolationMode.HighQualityBicubic;
