@@ -96,8 +96,9 @@ namespace CoolPrintPreview
                 {
                     img = PrintingModifications.AddUnRegWaterMark(img, page);
                 }
+                // The page image is left to the collector: Mono's printer reads its pixels only
+                // when the page ends.
                 e.Graphics.DrawImage(img, 0, 0, img.Width, img.Height);
-                img.Dispose();
             }
             pageCount++;
             e.HasMorePages = imagesLeft.Count > 0;
@@ -123,6 +124,8 @@ namespace CoolPrintPreview
 
         private void toolStripButtonPrint_Click(object sender, EventArgs e)
         {
+            // Mono's preview leaves its own controller on the document, which prints to nothing.
+            document.PrintController = new StandardPrintController();
             document.Print();
         }
 

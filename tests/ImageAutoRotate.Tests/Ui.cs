@@ -22,6 +22,9 @@ namespace ImageAutoRotate.Tests
         /// <summary>The texts of the message boxes that were shown and closed, oldest first.</summary>
         public static readonly List<string> Messages = new List<string>();
 
+        /// <summary>The button that message boxes are answered with where they have it; else they are closed.</summary>
+        public static DialogResult Reply;
+
         static readonly Dictionary<Type, Action<Form>> answers = new Dictionary<Type, Action<Form>>();
         static readonly HashSet<Form> seen = new HashSet<Form>();
         static readonly System.Windows.Forms.Timer watcher = new System.Windows.Forms.Timer { Interval = 100 };
@@ -39,6 +42,7 @@ namespace ImageAutoRotate.Tests
         {
             lock (Messages) { Messages.Clear(); }
             answers.Clear();
+            Reply = DialogResult.None;
             watcher.Start();
         }
 
@@ -60,14 +64,32 @@ namespace ImageAutoRotate.Tests
                 {
                     seen.Add(form);
                     lock (Messages) { Messages.Add((string)Field(form, "msgbox_text")); }
-                    form.BeginInvoke((Action)form.Close);
+                    Button reply = form.Controls.OfType<Button>().FirstOrDefault(b => b.Text == Reply.ToString());
+                    form.BeginInvoke(reply != null ? (Action)reply.PerformClick : form.Close);
                 }
                 else if (answers.TryGetValue(form.GetType(), out answer))
                 {
                     seen.Add(form);
                     answers.Remove(form.GetType());
-                    form.BeginInvoke((Action)(() => answer(form)));
+                    form.BeginInvoke((Action)(() => Run(answer, form)));
                 }
+            }
+        }
+
+        /// <summary>
+        /// An answer that throws closes its form and leaves the exception in Messages, where the
+        /// test's own checks then fail on it.
+        /// </summary>
+        static void Run(Action<Form> answer, Form form)
+        {
+            try
+            {
+                answer(form);
+            }
+            catch (Exception ex)
+            {
+                lock (Messages) { Messages.Add(ex.ToString()); }
+                form.Close();
             }
         }
 
