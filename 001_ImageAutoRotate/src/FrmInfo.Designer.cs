@@ -77,7 +77,7 @@ namespace ImageAutoRotate
             this.lblRegistration.ForeColor = System.Drawing.Color.Maroon;
             this.lblRegistration.Location = new System.Drawing.Point(70, 52);
             this.lblRegistration.Name = "lblRegistration";
-            this.lblRegistration.Size = new System.Drawing.Size(290, 48);
+            this.lblRegistration.Size = new System.Drawing.Size(290, 60);
             this.lblRegistration.TabIndex = 3;
             this.lblRegistration.UseMnemonic = false;
             this.lblRegistration.Text = "lblRegistration";
@@ -89,7 +89,7 @@ namespace ImageAutoRotate
             this.groupBoxRegister.Controls.Add(this.lblCode);
             this.groupBoxRegister.Controls.Add(this.textBoxCode);
             this.groupBoxRegister.Controls.Add(this.buttonRegister);
-            this.groupBoxRegister.Location = new System.Drawing.Point(12, 104);
+            this.groupBoxRegister.Location = new System.Drawing.Point(12, 116);
             this.groupBoxRegister.Name = "groupBoxRegister";
             this.groupBoxRegister.Size = new System.Drawing.Size(348, 106);
             this.groupBoxRegister.TabIndex = 4;
@@ -140,7 +140,7 @@ namespace ImageAutoRotate
             // 
             // buttonClose
             // 
-            this.buttonClose.Location = new System.Drawing.Point(285, 218);
+            this.buttonClose.Location = new System.Drawing.Point(285, 230);
             this.buttonClose.Name = "buttonClose";
             this.buttonClose.Size = new System.Drawing.Size(75, 25);
             this.buttonClose.TabIndex = 5;
@@ -154,7 +154,7 @@ namespace ImageAutoRotate
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.buttonClose;
-            this.ClientSize = new System.Drawing.Size(372, 252);
+            this.ClientSize = new System.Drawing.Size(372, 264);
             this.Controls.Add(this.pictureBoxLogo);
             this.Controls.Add(this.lblProductName);
             this.Controls.Add(this.lblVersion);
