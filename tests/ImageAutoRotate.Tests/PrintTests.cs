@@ -152,14 +152,7 @@ namespace ImageAutoRotate.Tests
         public void CustomCellsTurnPhotosWithoutMirroring()
         {
             string folder = Ui.NewFolder();
-            string portrait = Path.Combine(folder, "portrait.png");
-            using (Bitmap bmp = new Bitmap(300, 400))
-            using (Graphics g = Graphics.FromImage(bmp))
-            {
-                g.Clear(Color.Blue);
-                g.FillRectangle(Brushes.Red, 0, 0, 50, 50);
-                bmp.Save(portrait);
-            }
+            string portrait = Ui.RedCorner(Path.Combine(folder, "portrait.png"), 300, 400, 50);
             Bitmap page = (Bitmap)PrintingModifications.CreatePreviewPage(new Size(1000, 1000), new Size(400, 300), new List<string> { portrait }, true, false, new Rectangle(0, 0, 1000, 1000));
             // Turned a quarter to the left, the red corner goes to the bottom-left.
             Assert.Equal(Color.Red.ToArgb(), page.GetPixel(10, 290).ToArgb());

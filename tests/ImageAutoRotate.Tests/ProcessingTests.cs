@@ -142,14 +142,7 @@ namespace ImageAutoRotate.Tests
             // orientation stores it turned or mirrored, with the tag that undoes that.
             SavedSettings();
             string folder = Ui.NewFolder();
-            string path = Path.Combine(folder, "o.jpg");
-            using (Bitmap upright = new Bitmap(400, 300))
-            using (Graphics g = Graphics.FromImage(upright))
-            {
-                g.Clear(Color.Blue);
-                g.FillRectangle(Brushes.Red, 0, 0, 100, 100);
-                upright.Save(path, System.Drawing.Imaging.ImageFormat.Jpeg);
-            }
+            string path = Ui.RedCorner(Path.Combine(folder, "o.jpg"), 400, 300, 100);
             RotateFlipType[] store = { 0, RotateFlipType.RotateNoneFlipNone, RotateFlipType.RotateNoneFlipX, RotateFlipType.Rotate180FlipNone, RotateFlipType.RotateNoneFlipY,
                                        RotateFlipType.Rotate90FlipX, RotateFlipType.Rotate270FlipNone, RotateFlipType.Rotate270FlipX, RotateFlipType.Rotate90FlipNone };
             byte[] jpeg;

@@ -181,6 +181,19 @@ namespace ImageAutoRotate.Tests
             return path;
         }
 
+        /// <summary>A blue photo with a red square at its top-left corner.</summary>
+        public static string RedCorner(string path, int width, int height, int corner)
+        {
+            using (Bitmap bmp = new Bitmap(width, height))
+            using (Graphics g = Graphics.FromImage(bmp))
+            {
+                g.Clear(Color.Blue);
+                g.FillRectangle(Brushes.Red, 0, 0, corner, corner);
+                bmp.Save(path, path.EndsWith(".png") ? ImageFormat.Png : ImageFormat.Jpeg);
+            }
+            return path;
+        }
+
         static byte[] Exif(int orientation, int width, int height)
         {
             // Little-endian TIFF: IFD0 with the orientation and a pointer to the EXIF IFD, which
