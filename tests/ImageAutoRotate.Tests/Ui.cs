@@ -27,12 +27,13 @@ namespace ImageAutoRotate.Tests
 
         static readonly Dictionary<Type, Action<Form>> answers = new Dictionary<Type, Action<Form>>();
         static readonly HashSet<Form> seen = new HashSet<Form>();
-        static readonly System.Windows.Forms.Timer watcher = new System.Windows.Forms.Timer { Interval = 100 };
+        static readonly object gate = new object();
 
-        static Ui()
-        {
-            watcher.Tick += (s, e) => AnswerOpenForms();
-        }
+        /// <summary>
+        /// A pool thread looks for dialogs, so that they are answered whichever thread shows them
+        /// and whichever thread runs the test.
+        /// </summary>
+        static readonly System.Threading.Timer watcher = new System.Threading.Timer(_ => AnswerOpenForms(), null, Timeout.Infinite, Timeout.Infinite);
 
         /// <summary>
         /// Starts watching for dialogs: message boxes are recorded and closed; the next form of
@@ -41,19 +42,47 @@ namespace ImageAutoRotate.Tests
         public static void Reset()
         {
             lock (Messages) { Messages.Clear(); }
-            answers.Clear();
-            Reply = DialogResult.None;
-            watcher.Start();
+            lock (gate)
+            {
+                answers.Clear();
+                Reply = DialogResult.None;
+            }
+            watcher.Change(100, 100);
         }
 
         public static void Answer<T>(Action<T> answer) where T : Form
         {
-            answers[typeof(T)] = f => answer((T)f);
+            lock (gate) { answers[typeof(T)] = f => answer((T)f); }
         }
 
         static void AnswerOpenForms()
         {
-            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+            if (!Monitor.TryEnter(gate))
+            {
+                return;
+            }
+            try
+            {
+                List<Form> forms;
+                try
+                {
+                    forms = Application.OpenForms.Cast<Form>().ToList();
+                }
+                catch (InvalidOperationException)
+                {
+                    return;
+                }
+                AnswerForms(forms);
+            }
+            finally
+            {
+                Monitor.Exit(gate);
+            }
+        }
+
+        static void AnswerForms(List<Form> forms)
+        {
+            foreach (Form form in forms)
             {
                 Action<Form> answer;
                 if (seen.Contains(form) || !form.IsHandleCreated)
