@@ -66,6 +66,9 @@ namespace CoolPrintPreview
                     document.PrintPage -= document_PrintPage;
                 }
                 document = value;
+                // Mono's preview leaves on the document the controller that gathered the last
+                // preview's pages; a new preview, or a print, needs a plain one again.
+                document.PrintController = new StandardPrintController();
                 document.BeginPrint += document_BeginPrint;
                 document.PrintPage += document_PrintPage;
                 coolPrintPreviewControl.Document = document;
@@ -124,9 +127,21 @@ namespace CoolPrintPreview
 
         private void toolStripButtonPrint_Click(object sender, EventArgs e)
         {
-            // Mono's preview leaves its own controller on the document, which prints to nothing.
             document.PrintController = new StandardPrintController();
             document.Print();
+        }
+
+        /// <summary>
+        /// The designer hands the same document to each preview, so a closed preview lets go of it.
+        /// </summary>
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            if (document != null)
+            {
+                document.BeginPrint -= document_BeginPrint;
+                document.PrintPage -= document_PrintPage;
+            }
+            base.OnFormClosed(e);
         }
 
         private void toolStripButtonClose_Click(object sender, EventArgs e)

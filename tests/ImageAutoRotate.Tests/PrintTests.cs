@@ -84,6 +84,25 @@ namespace ImageAutoRotate.Tests
             Assert.False(printEnabled);
             Assert.Equal("Page 2 of 3", page);
             Assert.Equal(2, CoolPrintPreview.Properties.Settings.Default.PrintColumns);
+
+            // A second preview from the same designer, of the Custom tab's cells, shows its page.
+            Control<TabControl>(designer, "tabControl1").SelectedIndex = 1;
+            int whitePoints = 0;
+            Ui.Answer<CoolPrintPreviewDialog>(d =>
+            {
+                Ui.WaitFor(() => Control<ToolStripLabel>(d, "toolStripLabelPage").Text.StartsWith("Page 1 of"), 20);
+                page = Control<ToolStripLabel>(d, "toolStripLabelPage").Text;
+                PrintPreviewControl area = Control<PrintPreviewControl>(d, "coolPrintPreviewControl");
+                using (Bitmap shown = new Bitmap(area.Width, area.Height))
+                {
+                    area.DrawToBitmap(shown, new Rectangle(0, 0, area.Width, area.Height));
+                    whitePoints = Enumerable.Range(0, shown.Width * shown.Height / 16).Count(i => shown.GetPixel(i * 16 % shown.Width, i * 16 / shown.Width).ToArgb() == Color.White.ToArgb());
+                }
+                d.Close();
+            });
+            Control<Button>(designer, "buttonPrintPreviewWindow").PerformClick();
+            Assert.Equal("Page 1 of 2", page);
+            Assert.True(whitePoints > 100, whitePoints + " white points");
             designer.Close();
         }
 
