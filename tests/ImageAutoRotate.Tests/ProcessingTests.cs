@@ -73,6 +73,21 @@ namespace ImageAutoRotate.Tests
         }
 
         [Fact]
+        public void WithoutTheCopyFolderThePhotoIsReplacedInPlace()
+        {
+            SavedSettings();
+            OptionProperties.AllowSaveOnDifferentFolder = false;
+            string photo = Ui.Photo(Ui.NewFolder(), "in-place.jpg", 800, 600, 6);
+
+            Ui.Call(new FormImageAutoRotator(new string[0]), "RotateAndSaveImage", photo, photo);
+
+            using (Bitmap replaced = new Bitmap(photo))
+            {
+                Assert.Equal(new Size(600, 800), replaced.Size);
+            }
+        }
+
+        [Fact]
         public void SecondClickCancelsAfterTheCurrentPhoto()
         {
             SavedSettings();
