@@ -60,11 +60,6 @@ namespace CoolPrintPreview
             get { return document; }
             set
             {
-                if (document != null)
-                {
-                    document.BeginPrint -= document_BeginPrint;
-                    document.PrintPage -= document_PrintPage;
-                }
                 document = value;
                 // Mono's preview leaves on the document the controller that gathered the last
                 // preview's pages; a new preview, or a print, needs a plain one again.
