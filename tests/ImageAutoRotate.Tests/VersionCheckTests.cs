@@ -35,13 +35,24 @@ namespace ImageAutoRotate.Tests
             return Ui.Control<ToolStripStatusLabel>(form, "toolStripStatuslblInfo").Text + "|" + Ui.Control<ToolStripStatusLabel>(form, "toolStripStatusLabelLink").Text;
         }
 
+        /// <summary>Runs one statement on the stand-in's SQLite file and gives its rows as Python prints them.</summary>
+        static string Sql(string file, string statement)
+        {
+            Process python = Process.Start(new ProcessStartInfo("python3", "-c \"import sqlite3, sys; db = sqlite3.connect(sys.argv[1]); print(db.execute(sys.argv[2]).fetchall()); db.commit()\" \"" + file + "\" \"" + statement + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
+            string rows = python.StandardOutput.ReadToEnd().Trim();
+            python.WaitForExit();
+            return rows;
+        }
+
         [Fact]
-        public void StartRecordsTheUseAndTellsOfANewerVersionOnTheSite()
+        public void StartsRecordTheUseTellOfANewerVersionAndRefuseABlockedKey()
         {
             Ui.Reset();
             Settings.Default.Reset();
+            string file = Path.Combine(Ui.NewFolder(), "UsersUsages.sqlite");
+            string row = "SELECT UserKey, OpenCount, IP, PreviousIP, Block FROM UsersUsages";
             StringBuilder database = new StringBuilder();
-            Process usage = Stand("usage_db.py", database, "stand-in on");
+            Process usage = Stand("usage_db.py 14330 \"" + file + "\"", database, "stand-in on");
             Process site = null;
             try
             {
@@ -50,14 +61,24 @@ namespace ImageAutoRotate.Tests
                 Ui.WaitFor(() => false, 2);
                 Assert.Equal("Welcome to Digital Image Auto Rotate && Edit Version 2.0 (Unregistered)|", Status(withoutSite));
                 Ui.Close(withoutSite);
+                string ip = OptionProperties.GetIP();
+                Assert.Equal("[('" + Environment.MachineName + "', 1, '" + ip + "', None, None)]", Sql(file, row));
+                string firstUse = Sql(file, "SELECT LastUsedDate FROM UsersUsages");
 
                 site = Stand("-u -m http.server 8088 --bind 127.0.0.1 --directory site", new StringBuilder(), "Serving HTTP");
                 FormImageAutoRotator form = Ui.StartProgram();
                 Assert.True(Ui.WaitFor(() => Status(form) == "Version 2.5 is available!: |Click here to download", 20), Status(form));
-                Assert.Contains("SQL: SELECT TOP (1)", database.ToString());
-                Assert.Contains("WHERE [t0].[UserKey] = @p0", database.ToString());
-                Assert.Contains("SQL: INSERT INTO [dbo].[UsersUsages]", database.ToString());
                 Ui.Close(form);
+                Assert.Contains("SQL: UPDATE [dbo].[UsersUsages]", database.ToString());
+                Assert.Equal(firstUse, Sql(file, "SELECT PreviousIPDate FROM UsersUsages"));
+                Assert.Equal("[('" + Environment.MachineName + "', 2, '" + ip + "', '" + ip + "', None)]", Sql(file, row));
+
+                Sql(file, "UPDATE UsersUsages SET Block = 1");
+                string blocked = Sql(file, "SELECT * FROM UsersUsages");
+                FormImageAutoRotator refused = Ui.StartProgram();
+                Assert.True(Ui.WaitFor(() => Status(refused) == "You are using illegal version!|Purchase Now!", 20), Status(refused));
+                Ui.Close(refused);
+                Assert.Equal(blocked, Sql(file, "SELECT * FROM UsersUsages"));
             }
             finally
             {
