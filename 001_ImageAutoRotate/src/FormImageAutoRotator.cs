@@ -379,6 +379,8 @@ namespace ImageAutoRotate
             timerSettingsBlink.Interval = 250;
             timerSettingsBlink.Enabled = false;
             timerSettingsBlink.Start();
+            // A click before Settings is opened calls this again, so the handler is added once.
+            timerSettingsBlink.Tick -= new EventHandler(timer_Tick);
             timerSettingsBlink.Tick += new EventHandler(timer_Tick);
         }
         private void timer_Tick(object sender, EventArgs e)
@@ -488,7 +490,7 @@ namespace ImageAutoRotate
                 
             }
 
-            if (!OptionProperties.AllowFrameAutoAdjustToPortrait)
+            if (OptionProperties.AllowImageFrameBorder && !OptionProperties.AllowFrameAutoAdjustToPortrait)
             {
                  ImagePortraitFrameBorder = Image.FromFile(OptionProperties.FramePortraitImageUserPath);
             }
@@ -503,8 +505,8 @@ namespace ImageAutoRotate
             // The batch runs off the UI thread so the cancel click can still be handled during
             // processing.
             Thread t = new Thread(new ThreadStart(StartRotatingThread));
-            t.Start();
             imageProcessThreadRunning = true;
+            t.Start();
 
         }
 
@@ -583,12 +585,12 @@ namespace ImageAutoRotate
 
                 WebClient client = new WebClient();
 
-                // The version file is parsed with the current culture and compared as a decimal
-                // number, so 2.1 is newer than 2.05.
-                double ver = Convert.ToDouble(client.DownloadString("http://" + OptionProperties.SoftwareURL + "/files/ver_info.txt"));
-                if (Convert.ToDouble(OptionProperties.SoftwareVersion) < ver)
+                // The version file is parsed with a dot as the decimal point, whatever the culture,
+                // and compared as a decimal number, so 2.1 is newer than 2.05.
+                double ver = Convert.ToDouble(client.DownloadString("http://" + OptionProperties.SoftwareURL + "/files/ver_info.txt"), CultureInfo.InvariantCulture);
+                if (Convert.ToDouble(OptionProperties.SoftwareVersion, CultureInfo.InvariantCulture) < ver)
                 {
-                    toolStripStatuslblInfo.Text = "Version " + ver.ToString() + " is available!: ";
+                    toolStripStatuslblInfo.Text = "Version " + ver.ToString(CultureInfo.InvariantCulture) + " is available!: ";
 
                     toolStripStatusLabelLink.Text = "Click here to download";
                 }
@@ -648,7 +650,16 @@ namespace ImageAutoRotate
                     OutputFile = Path.Combine(OptionProperties.FolderToSaveImages, Path.GetFileName(fileName));
                 }
 
-                RotateAndSaveImage(inputfile, OutputFile);
+                try
+                {
+                    RotateAndSaveImage(inputfile, OutputFile);
+                }
+                catch (Exception ex)
+                {
+                    // A photo that cannot be read or saved is reported and skipped, and the run
+                    // goes on with the next one.
+                    MessageBox.Show("The photo " + fileName + " could not be processed and was skipped.\n" + ex.Message, "Photo error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
                 // The flag is checked after each file, so a cancel never interrupts a photo
                 // halfway.
                 if (!imageProcessThreadRunning) { break; }
@@ -686,7 +697,10 @@ namespace ImageAutoRotate
 
         private void DisposeUnusedObjects()
         {
-            ImagePortraitFrameBorder = null;
+            if (ImageLandScapeFrameBorder != null) { ImageLandScapeFrameBorder.Dispose(); }
+            if (ImagePortraitFrameBorder != null) { ImagePortraitFrameBorder.Dispose(); }
+            if (ImageTileBorder != null) { ImageTileBorder.Dispose(); }
+            ImageLandScapeFrameBorder = null;
             ImagePortraitFrameBorder = null;
             ImageTileBorder = null;
         }

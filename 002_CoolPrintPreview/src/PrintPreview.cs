@@ -29,12 +29,13 @@ namespace CoolPrintPreview
         }
         private void button2_Click(object sender, EventArgs e)
         {
-            // The custom tab passes only if both size boxes are filled and a layout is selected. The
-            // cells tab needs no check because both up/downs have a minimum of 1.
+            // The custom tab passes only if both size boxes hold whole numbers and a layout is
+            // selected. The cells tab needs no check because both up/downs have a minimum of 1.
             if (tabControl1.SelectedIndex == 1)
             {
-                if (string.IsNullOrWhiteSpace(textBoxYourImagesHeight.Text) ||
-                    string.IsNullOrWhiteSpace(textBoxYourImagesWidth.Text) ||
+                int cellWidth, cellHeight;
+                if (!int.TryParse(textBoxYourImagesHeight.Text, out cellHeight) ||
+                    !int.TryParse(textBoxYourImagesWidth.Text, out cellWidth) ||
                     listViewPrintLayouts.SelectedItems.Count == 0)
                 {
                     MessageBox.Show("Oh no! Please select a layout or your own custome layout image size.",
@@ -115,8 +116,11 @@ namespace CoolPrintPreview
                 string[] tmp = lv.SelectedItems[0].Tag.ToString().Split('X');
                 textBoxYourImagesWidth.Text = tmp[0];
                 textBoxYourImagesHeight.Text = tmp[1];
-                YourImageSize.Width = Convert.ToInt32(tmp[0]);
-                YourImageSize.Height = Convert.ToInt32(tmp[1]);
+                // A size typed as no number is kept in the Tag as typed; it counts as 0 here and
+                // the print button refuses it.
+                int cellWidth, cellHeight;
+                YourImageSize.Width = int.TryParse(tmp[0], out cellWidth) ? cellWidth : 0;
+                YourImageSize.Height = int.TryParse(tmp[1], out cellHeight) ? cellHeight : 0;
                 previousSelectedListViewIndex = lv.SelectedItems[0].Index;
                 PopuldateStatusStripLbl();
 

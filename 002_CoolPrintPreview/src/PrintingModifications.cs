@@ -64,6 +64,7 @@ namespace CoolPrintPreview
                     lw = img_Rect.Width;
                     img.Tag = lw + "x" + lh;
                     g.DrawImage(img_original, img_Rect, dest, GraphicsUnit.Pixel);
+                    img_original.Dispose();
                     // Each drawn path is removed from the caller's list, so the list left behind
                     // holds only the images for later pages.
                     imagesPath.RemoveAt(0);
@@ -75,6 +76,7 @@ namespace CoolPrintPreview
                     }
                 }
             }
+            g.Dispose();
             return img;
         }
 
@@ -101,22 +103,26 @@ namespace CoolPrintPreview
                 }
 
                 g.DrawImage(img_original, L, T, ImageSize.Width, ImageSize.Height);
+                img_original.Dispose();
                 imagesPath.RemoveAt(0);
                 L += ImageSize.Width;
-                // The right edge is tested as pageMargin.Right - pageMargin.Left - L, so a new row
-                // starts once less than one more image width remains before it.
-                if (PageSize.Width - (PageSize.Width - pageMargin.Right + pageMargin.Left) - L <= ImageSize.Width)
+                // pageMargin's Width holds the right edge, so pageMargin.Right - pageMargin.Left - L
+                // is the room left before it; a new row starts once less than one more image width
+                // remains, and an image that fits exactly stays on the row.
+                if (PageSize.Width - (PageSize.Width - pageMargin.Right + pageMargin.Left) - L < ImageSize.Width)
                 {
                     T += ImageSize.Height;
                     L = pageMargin.Left;
                 }
-                // Same test for height; the loop stops without consuming the remaining paths,
-                // which the caller can pass in again for the next page.
-                if (PageSize.Height - (PageSize.Height - pageMargin.Bottom + pageMargin.Top) - T <= ImageSize.Height)
+                // Same test for height, against the bottom edge that pageMargin's Height holds; the
+                // loop stops without consuming the remaining paths, which the caller can pass in
+                // again for the next page.
+                if (PageSize.Height - (PageSize.Height - pageMargin.Bottom + pageMargin.Top) - T < ImageSize.Height)
                 {
                     break;
                 }
             }
+            g.Dispose();
             return img;
         }
 
@@ -150,6 +156,7 @@ namespace CoolPrintPreview
 
             // Draw to Graphic Object 
             gr.DrawString(text, font, brush, -textSize.Width / 2, -textSize.Height / 2, StringFormat.GenericDefault);
+            gr.Dispose();
 
             return bmp;
         }

@@ -179,6 +179,19 @@ namespace ImageAutoRotate.Tests
         }
 
         [Fact]
+        public void CustomCellsFillThePageUpToItsMargins()
+        {
+            // The margin rectangle holds the left and top margins and the right and bottom edges,
+            // as the preview hands it: 2 x 2 cells of 400 fit exactly between 100 and 900.
+            string folder = PhotoFolder(5);
+            List<string> photos = CoolPrintPreview.OptionProperties.GetImagesFromTarget(folder, true);
+            Bitmap page = (Bitmap)PrintingModifications.CreatePreviewPage(new Size(1000, 1000), new Size(400, 400), photos, false, false, new Rectangle(100, 100, 900, 900));
+            Assert.Single(photos);
+            Assert.Equal(255, page.GetPixel(850, 850).A);
+            Assert.Equal(0, page.GetPixel(950, 950).A);
+        }
+
+        [Fact]
         public void CustomTabWithAnEmptySizeShowsTheFormsMessageAndRestoreDefaultsBringsTheLayoutsBack()
         {
             Ui.Reset();
@@ -191,6 +204,22 @@ namespace ImageAutoRotate.Tests
 
             Control<Button>(designer, "buttonPrintPreviewWindow").PerformClick();
             Assert.True(Ui.SawMessage("Please select a layout or your own custome layout image size."));
+
+            // A size that is no number, or no layout selected, gets the same message.
+            ListView layouts = Control<ListView>(designer, "listViewPrintLayouts");
+            Control<TextBox>(designer, "textBoxYourImagesHeight").Text = "4OO";
+            layouts.Items[1].Selected = true;
+            layouts.Items[0].Selected = true;
+            Ui.Reset();
+            Control<Button>(designer, "buttonPrintPreviewWindow").PerformClick();
+            Assert.True(Ui.SawMessage("Please select a layout or your own custome layout image size."));
+            Control<TextBox>(designer, "textBoxYourImagesHeight").Text = "400";
+            layouts.SelectedItems.Clear();
+            Ui.Reset();
+            Control<Button>(designer, "buttonPrintPreviewWindow").PerformClick();
+            Assert.True(Ui.SawMessage("Please select a layout or your own custome layout image size."));
+            layouts.Items[0].Selected = true;
+            Assert.Equal("360X254", CoolPrintPreview.Properties.Settings.Default.LayoutMagents);
 
             Control<TextBox>(designer, "textBoxYourImagesHeight").Text = "400";
             Ui.Answer<CoolPrintPreviewDialog>(d => d.Close());

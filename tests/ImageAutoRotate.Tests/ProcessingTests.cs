@@ -73,6 +73,27 @@ namespace ImageAutoRotate.Tests
         }
 
         [Fact]
+        public void ABrokenPhotoIsReportedAndTheRunGoesOn()
+        {
+            // Frames are off, so the portrait frame that no path names is not loaded either.
+            SavedSettings();
+            Settings.Default.AllowFrameAutoAdjustToPortrait = false;
+            Settings.Default.Save();
+            string folder = Ui.NewFolder();
+            File.WriteAllText(Path.Combine(folder, "broken.jpg"), "not a photo");
+            Ui.Photo(folder, "good.jpg", 800, 600, 6);
+            FormImageAutoRotator form = Ui.StartProgram(folder);
+
+            Assert.True(Ui.WaitFor(() => Ui.SawMessage("completed successfully")));
+            Assert.True(Ui.SawMessage("broken.jpg"));
+            using (Bitmap good = new Bitmap(Path.Combine(folder, CopyFolder, "good.jpg")))
+            {
+                Assert.Equal(new Size(600, 800), good.Size);
+            }
+            Ui.Close(form);
+        }
+
+        [Fact]
         public void WithoutTheCopyFolderThePhotoIsReplacedInPlace()
         {
             SavedSettings();

@@ -36,6 +36,16 @@ namespace ImageAutoRotate.Tests
         static readonly System.Threading.Timer watcher = new System.Threading.Timer(_ => AnswerOpenForms(), null, Timeout.Infinite, Timeout.Infinite);
 
         /// <summary>
+        /// Mono's Reset leaves the saved values of settings that were never read, so both parts'
+        /// settings are read once before any test resets them.
+        /// </summary>
+        static Ui()
+        {
+            object read = ImageAutoRotator.Properties.Settings.Default.FirstTimeUsing;
+            read = CoolPrintPreview.Properties.Settings.Default.PrintColumns;
+        }
+
+        /// <summary>
         /// Starts watching for dialogs: message boxes are recorded and closed; the next form of
         /// each type given to Answer is handed to its action, on the form's own thread.
         /// </summary>

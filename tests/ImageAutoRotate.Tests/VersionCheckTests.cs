@@ -49,10 +49,13 @@ namespace ImageAutoRotate.Tests
         {
             Ui.Reset();
             Settings.Default.Reset();
+            // Windows that earlier tests started go on trying the database at the setting's port
+            // for a while, so this test's stand-in listens on a port of its own.
+            Settings.Default["UsageConnectionString"] = Settings.Default.UsageConnectionString.Replace(",14330;", ",14331;");
             string file = Path.Combine(Ui.NewFolder(), "UsersUsages.sqlite");
             string row = "SELECT UserKey, OpenCount, IP, PreviousIP, Block FROM UsersUsages";
             StringBuilder database = new StringBuilder();
-            Process usage = Stand("usage_db.py 14330 \"" + file + "\"", database, "stand-in on");
+            Process usage = Stand("usage_db.py 14331 \"" + file + "\"", database, "stand-in on");
             Process site = null;
             try
             {
@@ -82,6 +85,7 @@ namespace ImageAutoRotate.Tests
             }
             finally
             {
+                Settings.Default.Reload();
                 usage.Kill();
                 if (site != null)
                 {
