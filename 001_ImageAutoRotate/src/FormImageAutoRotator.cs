@@ -17,7 +17,7 @@ namespace ImageAutoRotate
 {
     public partial class FormImageAutoRotator : Form
     {
-        #region Variable Decleraitions
+        #region Variable Declarations
         string[] imgFiles = new string[] { };
         int imgRotatedCounter = 0;
         bool isAutoExecuted = false;
@@ -122,8 +122,8 @@ namespace ImageAutoRotate
 
             Size OriginalSize = bitmp.Size;
             PropertyItem[] properties = bitmp.PropertyItems;
-            PropertyItem PitemWH = null;
-            PropertyItem PitemWH2 = null;
+            PropertyItem PitemWidth = null;
+            PropertyItem PitemHeight = null;
             PropertyItem Pitem = null;
 
             // GetPropertyItem throws when the id is absent, so each tag is looked up in
@@ -131,12 +131,12 @@ namespace ImageAutoRotate
             // the new width and height before saving.
             if (bitmp.PropertyIdList.Contains(40962))
             {
-                PitemWH = bitmp.GetPropertyItem(40962);
+                PitemWidth = bitmp.GetPropertyItem(40962);
             }
 
             if (bitmp.PropertyIdList.Contains(40963))
             {
-                PitemWH2 = bitmp.GetPropertyItem(40963);
+                PitemHeight = bitmp.GetPropertyItem(40963);
             }
 
             if (OptionProperties.AllowRotating)
@@ -196,7 +196,7 @@ namespace ImageAutoRotate
                 else if (OptionProperties.AllowBrushBorder)
                 {
 
-                    bitmp = imgModification.DrawBorderWithStyles(bitmp, OptionProperties.BorderColor, OptionProperties.BorderWidth, (System.Windows.Forms.ButtonBorderStyle)OptionProperties.BoarderStyle, OptionProperties.PreservPhotoResolutionWithBorders);
+                    bitmp = imgModification.DrawBorderWithStyles(bitmp, OptionProperties.BorderColor, OptionProperties.BorderWidth, (System.Windows.Forms.ButtonBorderStyle)OptionProperties.BorderStyle, OptionProperties.PreservPhotoResolutionWithBorders);
 
 
 
@@ -268,16 +268,16 @@ namespace ImageAutoRotate
 
                 // Both size tags must exist, and the size must have changed, before the values are
                 // rewritten.
-                if (PitemWH != null && PitemWH2 != null)
+                if (PitemWidth != null && PitemHeight != null)
                 {
                     if (bitmp.Size != OriginalSize)
                     {
                         // BitConverter.GetBytes(int) gives 4 bytes in machine order. For example,
                         // a width of 1024 becomes 00 04 00 00.
-                        PitemWH.Value = BitConverter.GetBytes(bitmp.Width);
-                        PitemWH2.Value = BitConverter.GetBytes(bitmp.Height);
-                        bitmp.SetPropertyItem(PitemWH);
-                        bitmp.SetPropertyItem(PitemWH2);
+                        PitemWidth.Value = BitConverter.GetBytes(bitmp.Width);
+                        PitemHeight.Value = BitConverter.GetBytes(bitmp.Height);
+                        bitmp.SetPropertyItem(PitemWidth);
+                        bitmp.SetPropertyItem(PitemHeight);
                     }
                 }
                 EncoderParameter myEncoderParameter = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, 100L);

@@ -466,7 +466,7 @@ namespace ImageAutoRotate
             }
         }
 
-        public static Byte BoarderStyle
+        public static Byte BorderStyle
         {
             get
             {
@@ -753,7 +753,7 @@ namespace ImageAutoRotate
 
             BorderWidth = Properties.Settings.Default.BorderWidth;
             BorderColor = Properties.Settings.Default.BorderColor;
-            BoarderStyle = Properties.Settings.Default.BorderStyle;
+            BorderStyle = Properties.Settings.Default.BorderStyle;
 
             AllowBorder = Properties.Settings.Default.AllowBorder;
             AllowWaterMark = Properties.Settings.Default.AllowWaterMark;
@@ -914,7 +914,7 @@ namespace ImageAutoRotate
 
         /// <summary>
         /// Border styles in declaration order, so their underlying values run from 0 (Dashed) to 5
-        /// (Solid). BoarderStyle is a byte and may hold these values. Reordering the members would
+        /// (Solid). BorderStyle is a byte and may hold these values. Reordering the members would
         /// change what stored settings mean.
         /// </summary>
         public enum enumBorderStyle

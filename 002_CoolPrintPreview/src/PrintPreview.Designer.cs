@@ -117,7 +117,7 @@ namespace CoolPrintPreview
             this.buttonPrintPreviewWindow.TabIndex = 7;
             this.buttonPrintPreviewWindow.Text = "PRINT PREVIEW";
             this.buttonPrintPreviewWindow.UseVisualStyleBackColor = true;
-            this.buttonPrintPreviewWindow.Click += new System.EventHandler(this.button2_Click);
+            this.buttonPrintPreviewWindow.Click += new System.EventHandler(this.buttonPrintPreviewWindow_Click);
             // 
             // groupBoxPrintPattern
             // 

@@ -27,7 +27,7 @@ namespace CoolPrintPreview
             InitializeComponent();
 
         }
-        private void button2_Click(object sender, EventArgs e)
+        private void buttonPrintPreviewWindow_Click(object sender, EventArgs e)
         {
             // The custom tab passes only if both size boxes hold whole numbers and a layout is
             // selected. The cells tab needs no check because both up/downs have a minimum of 1.
@@ -122,7 +122,7 @@ namespace CoolPrintPreview
                 YourImageSize.Width = int.TryParse(tmp[0], out cellWidth) ? cellWidth : 0;
                 YourImageSize.Height = int.TryParse(tmp[1], out cellHeight) ? cellHeight : 0;
                 previousSelectedListViewIndex = lv.SelectedItems[0].Index;
-                PopuldateStatusStripLbl();
+                PopulateStatusStripLbl();
 
             }
         }
@@ -135,7 +135,7 @@ namespace CoolPrintPreview
             PopulateResOnListViewItemsTags();
             PopulateCellViewTab();
             PopulateCustomViewTab();
-            PopuldateStatusStripLbl();
+            PopulateStatusStripLbl();
         }
 
 
@@ -222,21 +222,21 @@ namespace CoolPrintPreview
 
 
         }
-        private void PopuldateStatusStripLbl()
+        private void PopulateStatusStripLbl()
         {
             // PaperSize dimensions are in hundredths of an inch, so Letter is 850 by 1100.
             int width = printDocument1.DefaultPageSettings.PaperSize.Width;
             int height = printDocument1.DefaultPageSettings.PaperSize.Height;
             string resLblCellWidth;
             string resLblCellHeight;
-            string resLblCellSizes = "Page Size: " + width + "x" + height + "px";
+            string resLblPageSize = "Page Size: " + width + "x" + height + "px";
             if (tabControl1.SelectedIndex == 0)
             {
                 // The result's Tag is read as width, lowercase "x", height. For example "200x150"
                 // gives a cell width of 200 and a height of 150.
-                var TempPrintPreview = PrintingModifications.CreatePreviewPageByColRow(new Size(width, height), new Size((int)numericUpDownColumns.Value, (int)numericUpDownRows.Value), OptionProperties.GetImagesFromTarget(currentImagesPath, false), false, false, new Rectangle(printDocument1.DefaultPageSettings.Margins.Left, printDocument1.DefaultPageSettings.Margins.Top, width - printDocument1.DefaultPageSettings.Margins.Right, height - printDocument1.DefaultPageSettings.Margins.Bottom)).Tag.ToString().Split('x');
-                resLblCellWidth = TempPrintPreview[0];
-                resLblCellHeight = TempPrintPreview[1];
+                var cellSize = PrintingModifications.CreatePreviewPageByColRow(new Size(width, height), new Size((int)numericUpDownColumns.Value, (int)numericUpDownRows.Value), OptionProperties.GetImagesFromTarget(currentImagesPath, false), false, false, new Rectangle(printDocument1.DefaultPageSettings.Margins.Left, printDocument1.DefaultPageSettings.Margins.Top, width - printDocument1.DefaultPageSettings.Margins.Right, height - printDocument1.DefaultPageSettings.Margins.Bottom)).Tag.ToString().Split('x');
+                resLblCellWidth = cellSize[0];
+                resLblCellHeight = cellSize[1];
             }
             else
             {
@@ -244,7 +244,7 @@ namespace CoolPrintPreview
                 resLblCellHeight = textBoxYourImagesHeight.Text;
             }
 
-            this.toolStripStatusLblPageSize.Text = resLblCellSizes;
+            this.toolStripStatusLblPageSize.Text = resLblPageSize;
             this.toolStripStatusLabelCellSize.Text = "Cell Size: " + resLblCellWidth + "x" + resLblCellHeight + "px";
         }
 
@@ -292,31 +292,31 @@ namespace CoolPrintPreview
             tableLayoutPanelColRows.ColumnCount = (int)numericUpDownColumns.Value;
             tableLayoutPanelColRows.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50));
 
-            PopuldateStatusStripLbl();
+            PopulateStatusStripLbl();
         }
 
         private void numericUpDownRows_ValueChanged(object sender, EventArgs e)
         {
             tableLayoutPanelColRows.RowCount = (int)numericUpDownRows.Value;
             tableLayoutPanelColRows.RowStyles.Add(new RowStyle(SizeType.Percent, 50));
-            PopuldateStatusStripLbl();
+            PopulateStatusStripLbl();
         }
 
         private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
         {
-            PopuldateStatusStripLbl();
+            PopulateStatusStripLbl();
 
         }
 
         private void textBoxYourImagesWidth_TextChanged(object sender, EventArgs e)
         {
-            PopuldateStatusStripLbl();
+            PopulateStatusStripLbl();
             populateLayoutsGrid();
         }
 
         private void textBoxYourImagesHeight_TextChanged(object sender, EventArgs e)
         {
-            PopuldateStatusStripLbl();
+            PopulateStatusStripLbl();
             populateLayoutsGrid();
         }
 

@@ -7,16 +7,16 @@ namespace CoolPrintPreview
     internal static class PrintingModifications
     {
         /// <summary>
-        /// Scales scr to fit inside dest keeping aspect ratio; a 400x200 source into 100x100 gives
+        /// Scales src to fit inside dest keeping aspect ratio; a 400x200 source into 100x100 gives
         /// 100x50. A zero source width or height gives an infinite or NaN ratio.
         /// </summary>
-        public static Rectangle FitToBox(Rectangle scr, Rectangle dest, bool centered)
+        public static Rectangle FitToBox(Rectangle src, Rectangle dest, bool centered)
         {
-            var xratio = (double)dest.Width / scr.Width;
-            var yratio = (double)dest.Height / scr.Height;
+            var xratio = (double)dest.Width / src.Width;
+            var yratio = (double)dest.Height / src.Height;
             var ratio = Math.Min(xratio, yratio);
-            var width = (int)(scr.Width * ratio);
-            var height = (int)(scr.Height * ratio);
+            var width = (int)(src.Width * ratio);
+            var height = (int)(src.Height * ratio);
 
             if (!centered)
                 return new Rectangle(0, 0, width, height);
@@ -27,7 +27,7 @@ namespace CoolPrintPreview
 
         public static Image CreatePreviewPageByColRow(
             Size PageSize,
-            Size CelRowTableSize,
+            Size ColRowTableSize,
             List<string> imagesPath,
             bool ToRotatePortraitImagesToLandscape,
             bool ToRotateLandScapeImagesToPortrait,
@@ -39,8 +39,8 @@ namespace CoolPrintPreview
             var g = Graphics.FromImage(img);
             var L = pageMargin.Left;
             var T = pageMargin.Top;
-            var cols = CelRowTableSize.Width;
-            var rows = CelRowTableSize.Height;
+            var cols = ColRowTableSize.Width;
+            var rows = ColRowTableSize.Height;
             // Cell size is the margin area less 4%, split evenly; integer division drops any
             // remainder.
             var w = (pageMargin.Width - ((pageMargin.Width * 4) / 100)) / cols;
@@ -54,16 +54,16 @@ namespace CoolPrintPreview
                 for (int row = 0; row < rows; row++)
                 {
                     var img_original = (System.Drawing.Image.FromFile(imagesPath[0]));
-                    var scr = new Rectangle(col * w, row * h, w, h);
-                    var dest = new Rectangle(0, 0, img_original.Width, img_original.Height);
-                    var LastSize = FitToBox(dest, scr, false);
+                    var cell = new Rectangle(col * w, row * h, w, h);
+                    var src = new Rectangle(0, 0, img_original.Width, img_original.Height);
+                    var LastSize = FitToBox(src, cell, false);
                     var img_Rect = new Rectangle((col * w) + LastSize.X + L, (row * h) + LastSize.Y + T, LastSize.Width, LastSize.Height);
                     // Each image steps by the grid cell; the Tag keeps the size of the last fitted
                     // image.
                     lh = img_Rect.Height;
                     lw = img_Rect.Width;
                     img.Tag = lw + "x" + lh;
-                    g.DrawImage(img_original, img_Rect, dest, GraphicsUnit.Pixel);
+                    g.DrawImage(img_original, img_Rect, src, GraphicsUnit.Pixel);
                     img_original.Dispose();
                     // Each drawn path is removed from the caller's list, so the list left behind
                     // holds only the images for later pages.

@@ -234,7 +234,7 @@ namespace ImageAutoRotate.Tests
             OptionProperties.AllowBrushBorder = true;
             OptionProperties.BorderColor = Color.Lime;
             OptionProperties.BorderWidth = 20;
-            OptionProperties.BoarderStyle = (byte)ButtonBorderStyle.Solid;
+            OptionProperties.BorderStyle = (byte)ButtonBorderStyle.Solid;
 
             using (Bitmap grown = Process(photo))
             {
