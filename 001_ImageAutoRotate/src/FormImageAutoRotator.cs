@@ -71,8 +71,7 @@ namespace ImageAutoRotate
             // path are already filled in.
             if (isAutoExecuted)
             {
-                object o = null;
-                toolStripButProcessImages_Click(o, EventArgs.Empty);
+                toolStripButProcessImages_Click(null, EventArgs.Empty);
             }
         }
 
@@ -368,7 +367,7 @@ namespace ImageAutoRotate
             {
                 // With method 1 the image is resized by a percentage instead of to a fixed
                 // resolution.
-                img = imgModification.resizeImage(img, (int)OptionProperties.PercentageToReduce);
+                img = imgModification.resizeImage(img, OptionProperties.PercentageToReduce);
             }
             return (Bitmap)img;
         }
@@ -595,9 +594,8 @@ namespace ImageAutoRotate
                     toolStripStatusLabelLink.Text = "Click here to download";
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string temp = ex.Message;
             }
         }
 
@@ -630,7 +628,6 @@ namespace ImageAutoRotate
 
         private void StartRotatingThread()
         {
-            string inputfile = "";
             string OutputFile = "";
             
             foreach (string fileName in imgFiles)
@@ -640,7 +637,7 @@ namespace ImageAutoRotate
                 progressBarImages.Value = progressBarImages.Value + 1;
 
 
-                inputfile = fileName; OutputFile = fileName;
+                OutputFile = fileName;
 
                 
                 toolStripStatuslblInfo.Text = "Total Photos: " + imgFiles.Count().ToString() + "| Photos Proccesed: " + progressBarImages.Value.ToString() + "| Photos Rotated: " + imgRotatedCounter.ToString();
@@ -652,7 +649,7 @@ namespace ImageAutoRotate
 
                 try
                 {
-                    RotateAndSaveImage(inputfile, OutputFile);
+                    RotateAndSaveImage(fileName, OutputFile);
                 }
                 catch (Exception ex)
                 {
@@ -681,10 +678,9 @@ namespace ImageAutoRotate
 
             if (res == DialogResult.Yes)
             {
-                string winPath = OptionProperties.FolderToSaveImages;
                 Process prc = new Process();
                 // Starting a folder path through the shell opens it in Explorer.
-                prc.StartInfo.FileName = winPath;
+                prc.StartInfo.FileName = OptionProperties.FolderToSaveImages;
                 prc.Start();
             }
 
@@ -806,12 +802,8 @@ namespace ImageAutoRotate
             else { canPrint = true; }
             CoolPrintPreview.PrintPreview oPrintPreview = new CoolPrintPreview.PrintPreview((this.textBoxDestinationFolder.Text), canPrint);
 
-            System.Drawing.Printing.PrintDocument oDoc = new System.Drawing.Printing.PrintDocument();
-
-
             oPrintPreview.ShowDialog(this);
 
-            oDoc.Dispose();
             oPrintPreview.Dispose();
 
             GC.Collect();
@@ -820,7 +812,7 @@ namespace ImageAutoRotate
 
         private void buttonViewModifiedPhotos_Click(object sender, EventArgs e)
         {
-            if (Directory.Exists(textBoxDestinationFolder.Text)) { System.Diagnostics.Process.Start(@textBoxDestinationFolder.Text); }
+            if (Directory.Exists(textBoxDestinationFolder.Text)) { System.Diagnostics.Process.Start(textBoxDestinationFolder.Text); }
             else { MessageBox.Show("Destination folder is incorrect or does not exist.\nPlease process your photos first.", "Where are your images?", MessageBoxButtons.OK, MessageBoxIcon.Error); }
 
         }

@@ -723,9 +723,6 @@ namespace ImageAutoRotate
         /// </summary>
         public static void ReadSettings()
         {
-            // This instance is never used in this method.
-            ModifyRegistry objRegistry = new ModifyRegistry(); // create object of Modify Registry
-
             #region Settings
 
             AllowResize = Properties.Settings.Default.AllowResize;

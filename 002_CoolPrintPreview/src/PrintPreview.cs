@@ -146,7 +146,7 @@ namespace CoolPrintPreview
                 // The selected item's Tag is refreshed from the text boxes first, so the last edit
                 // is saved. Items 0 to 3 map to LayoutMagents, LayoutFullPage, LayoutContactSheet
                 // and LayoutYourDefault, and this needs an item to be selected.
-                listViewPrintLayouts.SelectedItems[0].Tag = textBoxYourImagesWidth.Text + "X" + textBoxYourImagesHeight.Text; ;
+                listViewPrintLayouts.SelectedItems[0].Tag = textBoxYourImagesWidth.Text + "X" + textBoxYourImagesHeight.Text;
                 OptionProperties.LayoutMagents = listViewPrintLayouts.Items[0].Tag.ToString();
                 OptionProperties.LayoutFullPage = listViewPrintLayouts.Items[1].Tag.ToString();
                 OptionProperties.LayoutContactSheet = listViewPrintLayouts.Items[2].Tag.ToString();
